@@ -1,4 +1,5 @@
 using System.ServiceModel;
+using System.ServiceModel.Web;
 
 namespace WcfService1
 {
@@ -10,5 +11,9 @@ namespace WcfService1
 
         [OperationContract]
         Person[] GetData();
+
+        [OperationContract]
+        [WebInvoke(ResponseFormat =WebMessageFormat.Json, RequestFormat =WebMessageFormat.Json,Method="Post")]
+        Person Submit(Person p);
     }
 }

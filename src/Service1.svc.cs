@@ -48,7 +48,6 @@ namespace WcfService1
             return "Test Name";
         }
 
-        [WebInvoke(ResponseFormat =WebMessageFormat.Json, RequestFormat =WebMessageFormat.Json,Method="Post")]
         public Person Submit(Person p)
         {
             Person Aaron = new Person()

@@ -17,6 +17,7 @@ check() { # name, expected glob in the answer with its headers, curl arguments
 }
 check GetName '>Test Name</string>' "${url}GetName"
 check GetData '<Person><Email>test@mail.example</Email><Name>tom</Name></Person><Person><Email>Walter@mail.example</Email><Name>Walter</Name></Person><Person><Email>Henry@mail.example</Email><Name>Henry</Name></Person><Person><Email>Franky@mail.example</Email><Name>Franky</Name></Person></ArrayOfPerson>' "${url}GetData"
+check Submit 'application/json*{"Email":"test@mail.example","Name":"Oscar"}' -X POST -H 'Content-Type: application/json' -d '{"Name":"Ann","Email":"ann@mail.example"}' "${url}Submit"
 kill "$pid"; exec 3>&-
 cat "$tmp/log"; rm -rf "$tmp"
 echo "$passed passed, $failed failed"
